@@ -1,0 +1,250 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TALSADEX
+{
+    /// <summary>
+    /// Push button skinned with the small outer image set, with extra default looks when it is its
+    /// form's accept button.
+    /// </summary>
+    public class ELREVAN_SmallOuterButton : Button
+    {
+        bool isAccept;
+        /// <summary>
+        /// Set after the first paint with a parent, so the accept check in paint runs only once.
+        /// </summary>
+        bool acceptDetermined;
+        private System.ComponentModel.IContainer components = null;
+
+        public ELREVAN_SmallOuterButton()
+        {
+            InitializeComponent();
+        }
+
+        public ELREVAN_SmallOuterButton(System.ComponentModel.IContainer container)
+        {
+            InitializeComponent();
+            // Applies the enabled look once, since the setter only reacts to an actual change from
+            // the initial true.
+            ELREVAN_OuterButton_EnabledChanged(null, null);
+        }
+
+        void ELREVAN_OuterButton_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (Enabled)
+                BackgroundImage = Properties.Resources.n_large_pressed;
+        }
+
+        void ELREVAN_OuterButton_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (Enabled)
+            {
+                if (Focused)
+                {
+                    if (isAccept)
+                        BackgroundImage = Properties.Resources.n_large_default_focus;
+                    else
+                        BackgroundImage = Properties.Resources.n_large_focus;
+                }
+                else
+                {
+                    if (isAccept)
+                        BackgroundImage = Properties.Resources.n_large_default;
+                    else
+                        BackgroundImage = Properties.Resources.n_large_normal;
+                }
+            }
+        }
+
+        void ELREVAN_OuterButton_MouseLeave(object sender, System.EventArgs e)
+        {
+            if (Enabled)
+            {
+                if (Focused)
+                {
+                    if (isAccept)
+                        BackgroundImage = Properties.Resources.n_large_default_focus;
+                    else
+                        BackgroundImage = Properties.Resources.n_large_focus;
+                }
+                else
+                {
+                    if (isAccept)
+                        BackgroundImage = Properties.Resources.n_large_default;
+                    else
+                        BackgroundImage = Properties.Resources.n_large_normal;
+                }
+            }
+        }
+
+        void ELREVAN_OuterButton_MouseEnter(object sender, System.EventArgs e)
+        {
+            if (Enabled)
+            {
+                if (Focused)
+                    BackgroundImage = Properties.Resources.n_large_over_focus;
+                else
+                    BackgroundImage = Properties.Resources.n_large_over;
+            }
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+
+            try
+            {
+                // The cast throws when the parent is not a Form, such as a panel, and the empty
+                // catch leaves isAccept unchanged; isAccept is never cleared.
+                if (Parent != null && ((Form)Parent).AcceptButton == this)
+                    isAccept = true;
+            }
+            catch { }
+        }
+
+        protected override void OnHelpRequested(HelpEventArgs hevent)
+        {
+            // Help requests are ignored while logically disabled, matching clicks.
+            if (Enabled)
+                base.OnHelpRequested(hevent);
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            // Checks again on first paint, as AcceptButton may be assigned after the button was
+            // added to the form.
+            if (!acceptDetermined && Parent != null)
+            {
+                try
+                {
+                    if (((Form)Parent) != null && ((Form)Parent).AcceptButton == this)
+                    {
+                        isAccept = true;
+                    }
+                }
+                catch { }
+                acceptDetermined = true;
+            }
+
+            base.OnPaint(pevent);
+
+            // Clears the system default state after painting so the framework's default-button
+            // look is not drawn; the default look comes from the images.
+            NotifyDefault(false);
+        }
+
+        void ELREVAN_OuterButton_EnabledChanged(object sender, System.EventArgs e)
+        {
+            // A button with empty text keeps its current look and tab stop; the update runs again
+            // when text is set.
+            if (this.Text == "") return;
+
+            TabStop = Enabled;
+            if (Enabled)
+            {
+                // Reuses the mouse-leave look so re-enabling picks focus, default or normal by
+                // current state.
+                ELREVAN_OuterButton_MouseLeave(sender, e);
+            }
+            else
+            {
+                BackgroundImage = Properties.Resources.n_large_disabled;
+            }
+            // Dark blue text when enabled, grey when disabled, kept alongside the image so the two
+            // always agree.
+            if (Enabled) ForeColor = Color.FromArgb(0, 59, 108);
+            else ForeColor = Color.FromArgb(0x9e, 0x9e, 0x9e);
+        }
+
+        protected override bool ShowFocusCues { get { return false; } }
+
+        bool enabled = true;
+
+        /// <summary>
+        /// Indicates whether the user can interact with the button.
+        /// </summary>
+        public new bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                // Forces the real control enabled so Windows never greys or hides it; click and
+                // help handling check this class's flag instead.
+                base.Enabled = true;
+                bool change = enabled != value;
+                enabled = value;
+                if (change)
+                    ELREVAN_OuterButton_EnabledChanged(null, null);
+            }
+        }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            // Swallows clicks while logically disabled, since the real control stays enabled.
+            if (Enabled)
+                base.OnClick(e);
+        }
+
+        void ELREVAN_OuterButton_Leave(object sender, System.EventArgs e)
+        {
+            if (Enabled)
+            {
+                if (isAccept)
+                    BackgroundImage = Properties.Resources.n_large_default;
+                else
+                    BackgroundImage = Properties.Resources.n_large_normal;
+            }
+        }
+
+        void ELREVAN_OuterButton_Enter(object sender, System.EventArgs e)
+        {
+            if (Enabled)
+            {
+                if (isAccept)
+                    BackgroundImage = Properties.Resources.n_large_default_focus;
+                else
+                    BackgroundImage = Properties.Resources.n_large_focus;
+            }
+        }
+
+        void ELREVAN_OuterButton_TextChanged(object sender, System.EventArgs e)
+        {
+            // Reapplies the enabled look when text changes, covering buttons whose text was empty
+            // at the last update.
+            ELREVAN_OuterButton_EnabledChanged(null, null);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ELREVAN_SmallOuterButton));
+            this.SuspendLayout();
+            this.BackColor = Color.Transparent;
+            this.BackgroundImage = ((Image)(resources.GetObject("$this.BackgroundImage")));
+            this.BackgroundImageLayout = ImageLayout.Stretch;
+            this.FlatAppearance.BorderSize = 0;
+            this.FlatAppearance.MouseDownBackColor = Color.Transparent;
+            this.FlatAppearance.MouseOverBackColor = Color.Transparent;
+            this.FlatStyle = FlatStyle.Flat;
+            this.UseVisualStyleBackColor = false;
+            this.TextChanged += new EventHandler(this.ELREVAN_OuterButton_TextChanged);
+            this.MouseLeave += new EventHandler(this.ELREVAN_OuterButton_MouseLeave);
+            this.Leave += new EventHandler(this.ELREVAN_OuterButton_Leave);
+            this.MouseDown += new MouseEventHandler(this.ELREVAN_OuterButton_MouseDown);
+            this.Enter += new EventHandler(this.ELREVAN_OuterButton_Enter);
+            this.MouseUp += new MouseEventHandler(this.ELREVAN_OuterButton_MouseUp);
+            this.EnabledChanged += new EventHandler(this.ELREVAN_OuterButton_EnabledChanged);
+            this.MouseEnter += new EventHandler(this.ELREVAN_OuterButton_MouseEnter);
+            this.ResumeLayout(false);
+        }
+    }
+}
