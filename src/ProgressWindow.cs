@@ -368,7 +368,7 @@ namespace TALSADEX
     /// Passed as the user state of ReportProgress to set the status text and run a delegate on the
     /// UI thread.
     /// </summary>
-    internal class BackgroundInvocation
+    public class BackgroundInvocation
     {
         private Delegate m_FuncToRun;
         private object[] m_Params;

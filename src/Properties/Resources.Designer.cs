@@ -648,6 +648,26 @@ namespace TALSADEX.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap intel_logo {
+            get {
+                object obj = ResourceManager.GetObject("intel_logo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap intel_logo_high_contrast {
+            get {
+                object obj = ResourceManager.GetObject("intel_logo_high_contrast", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap large_default24 {
             get {
                 object obj = ResourceManager.GetObject("large_default24", resourceCulture);
