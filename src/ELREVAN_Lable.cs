@@ -50,8 +50,7 @@ namespace TALSADEX
 
                 if (value == false)
                 {
-                    // The single int is read as ARGB, so its alpha byte is zero.
-                    this.ForeColor = Color.FromArgb(0x555555);
+                    this.ForeColor = Color.FromArgb(0x55, 0x55, 0x55);
                 }
                 else
                 {

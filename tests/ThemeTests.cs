@@ -1,16 +1,69 @@
 using System.Drawing;
-using System.Windows.Forms;
 using TALSADEX;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class ThemeTests
 {
     [Fact]
-    public void Smoke()
+    public void InitializeSwapsToTheDarkPaletteFromTheRegistryAndRaisesThemeChanged()
     {
-        var b = new ELREVAN_OuterButton();
-        Assert.NotNull(b.BackgroundImage);
+        int raised = 0;
+        System.Action count = () => raised++;
+        ThemeManager.ThemeChanged += count;
+        try
+        {
+            Ui.Theme(dark: true);
+            Assert.Equal(AppTheme.Dark, ThemeManager.CurrentAppTheme);
+            Assert.Equal(Color.FromArgb(30, 30, 30), ThemeManager.Colors.Form.BackColor);
+            Assert.Equal(1, raised);
+
+            ThemeManager.ApplyCurrentTheme();
+            Assert.Equal(2, raised);
+        }
+        finally
+        {
+            Ui.Theme(dark: false);
+            ThemeManager.ThemeChanged -= count;
+        }
+        Assert.Equal(AppTheme.Light, ThemeManager.CurrentAppTheme);
+        Assert.Equal(Color.White, ThemeManager.Colors.Form.BackColor);
+    }
+
+    [Fact]
+    public void ThemeChangedIsRaisedOnlyWhenTheDetectedThemeReallyChanges()
+    {
+        int raised = 0;
+        System.Action count = () => raised++;
+        ThemeManager.ThemeChanged += count;
+        try
+        {
+            Ui.Theme(dark: false);
+            Assert.Equal(0, raised);
+            Ui.Theme(dark: true);
+            Ui.Theme(dark: true);
+            Assert.Equal(1, raised);
+        }
+        finally
+        {
+            Ui.Theme(dark: false);
+            ThemeManager.ThemeChanged -= count;
+        }
+        Assert.Equal(2, raised);
+    }
+
+    [Fact]
+    public void StateColorPrefersHoveredThenEnabledThenDisabled()
+    {
+        var colors = new StateColor(Color.Green, Color.Gray, Color.Red);
+        Assert.Equal(Color.Red, colors.Get(new StateColor.State { Enabled = false, Hovered = true }));
+        Assert.Equal(Color.Green, colors.Get(new StateColor.State { Enabled = true }));
+        Assert.Equal(Color.Gray, colors.Get(new StateColor.State()));
+    }
+
+    [Fact]
+    public void PalettesCarryTheirLogos()
+    {
+        Ui.Shows("intel_logo", ThemePalette.GetColorsForTheme(AppTheme.Light).IntelLogo.IntelLogo);
+        Ui.Shows("intel_logo_high_contrast", ThemePalette.GetColorsForTheme(AppTheme.Dark).IntelLogo.IntelLogo);
     }
 }
