@@ -1,7 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using Gui.Forms;
 using TALSADEX;
@@ -16,7 +13,7 @@ public class DialogTests : IDisposable
 
     public void Dispose()
     {
-        MessageManager.InitMessageManager(null, false);
+        MessageManager.InitMessageManager(null, false, "Yes", "No", "Cancel", "OK", false, "Close");
     }
 
     [Theory]
@@ -70,7 +67,6 @@ public class DialogTests : IDisposable
     [Fact]
     public void WarningLaysOutTheButtonsAskedForAndRightToLeftSwapsThem()
     {
-        Func<MessageBoxButtons, Func<Form, int>> yesMinusCancel = null;
         int offset = 0;
         Action<Form> measure = form =>
         {

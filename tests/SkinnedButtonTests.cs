@@ -60,6 +60,7 @@ public class SkinnedButtonTests
         button.Click += (s, e) => clicks++;
         button.Enabled = false;
         Assert.True(((Control)button).Enabled);
+        Ui.Shows("large_disabled24", button.BackgroundImage);
         Assert.Equal(Grey, button.ForeColor);
         Assert.False(button.TabStop);
         Ui.Raise(button, "OnClick", EventArgs.Empty);

@@ -1,30 +1,37 @@
+using System;
 using System.Drawing;
 using TALSADEX;
 using Xunit;
 
-public class ThemeTests
+public class ThemeTests : IDisposable
 {
+    int raised;
+
+    void Count() => raised++;
+
+    public ThemeTests()
+    {
+        ThemeManager.ThemeChanged += Count;
+    }
+
+    public void Dispose()
+    {
+        Ui.Theme(dark: false);
+        ThemeManager.ThemeChanged -= Count;
+    }
+
     [Fact]
     public void InitializeSwapsToTheDarkPaletteFromTheRegistryAndRaisesThemeChanged()
     {
-        int raised = 0;
-        System.Action count = () => raised++;
-        ThemeManager.ThemeChanged += count;
-        try
-        {
-            Ui.Theme(dark: true);
-            Assert.Equal(AppTheme.Dark, ThemeManager.CurrentAppTheme);
-            Assert.Equal(Color.FromArgb(30, 30, 30), ThemeManager.Colors.Form.BackColor);
-            Assert.Equal(1, raised);
+        Ui.Theme(dark: true);
+        Assert.Equal(AppTheme.Dark, ThemeManager.CurrentAppTheme);
+        Assert.Equal(Color.FromArgb(30, 30, 30), ThemeManager.Colors.Form.BackColor);
+        Assert.Equal(1, raised);
 
-            ThemeManager.ApplyCurrentTheme();
-            Assert.Equal(2, raised);
-        }
-        finally
-        {
-            Ui.Theme(dark: false);
-            ThemeManager.ThemeChanged -= count;
-        }
+        ThemeManager.ApplyCurrentTheme();
+        Assert.Equal(2, raised);
+
+        Ui.Theme(dark: false);
         Assert.Equal(AppTheme.Light, ThemeManager.CurrentAppTheme);
         Assert.Equal(Color.White, ThemeManager.Colors.Form.BackColor);
     }
@@ -32,22 +39,12 @@ public class ThemeTests
     [Fact]
     public void ThemeChangedIsRaisedOnlyWhenTheDetectedThemeReallyChanges()
     {
-        int raised = 0;
-        System.Action count = () => raised++;
-        ThemeManager.ThemeChanged += count;
-        try
-        {
-            Ui.Theme(dark: false);
-            Assert.Equal(0, raised);
-            Ui.Theme(dark: true);
-            Ui.Theme(dark: true);
-            Assert.Equal(1, raised);
-        }
-        finally
-        {
-            Ui.Theme(dark: false);
-            ThemeManager.ThemeChanged -= count;
-        }
+        Ui.Theme(dark: false);
+        Assert.Equal(0, raised);
+        Ui.Theme(dark: true);
+        Ui.Theme(dark: true);
+        Assert.Equal(1, raised);
+        Ui.Theme(dark: false);
         Assert.Equal(2, raised);
     }
 
