@@ -14,17 +14,26 @@ public class ProgressWindowTests
     {
         int uiThread = Thread.CurrentThread.ManagedThreadId, calledOn = 0;
         string shown = null;
+        var read = new ManualResetEvent(false);
         Action<string> onUi = text => calledOn = Thread.CurrentThread.ManagedThreadId;
         Work work = (worker, args, inputs) =>
         {
             worker.ReportProgress(130, new BackgroundInvocation("Halfway", onUi, new object[] { "x" }));
-            Thread.Sleep(300);
+            read.WaitOne(10000);
             return new object[] { (int)inputs[0] + (int)inputs[1] };
         };
         using (var window = new ProgressWindow(work, new object[] { 2, 3 }, "Working", "Adding", true, true))
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 150 };
-            timer.Tick += (s, e) => { timer.Stop(); shown = Ui.Find<Label>(window, "lblOptional").Text; };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                shown = Ui.Find<Label>(window, "lblOptional").Text;
+                if (shown != "")
+                {
+                    timer.Stop();
+                    read.Set();
+                }
+            };
             timer.Start();
             Assert.Equal(DialogResult.OK, window.ShowDialog());
             Assert.Equal(5, window.m_return_obj[0]);
