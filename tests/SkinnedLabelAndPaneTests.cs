@@ -35,6 +35,10 @@ public class SkinnedLabelAndPaneTests
         var bitmap = Ui.Paint(link);
         Assert.True(Count(bitmap, link.LinkColor) > 20);
         Assert.Equal(0, Count(bitmap, link.ActiveLinkColor));
+        int underline = 0;
+        for (int y = 0; y < bitmap.Height; y++)
+            underline = Math.Max(underline, Count(bitmap, link.LinkColor, y));
+        Assert.True(underline > 50, "longest row " + underline);
 
         Ui.Raise(link, "OnMouseDown", Ui.Mouse(5, 5));
         bitmap = Ui.Paint(link);
