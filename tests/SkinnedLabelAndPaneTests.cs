@@ -6,16 +6,6 @@ using Xunit;
 
 public class SkinnedLabelAndPaneTests
 {
-    static int Count(Bitmap bitmap, Color color, int row = -1)
-    {
-        int n = 0;
-        for (int x = 0; x < bitmap.Width; x++)
-            for (int y = 0; y < bitmap.Height; y++)
-                if ((row < 0 || y == row) && bitmap.GetPixel(x, y).ToArgb() == color.ToArgb())
-                    n++;
-        return n;
-    }
-
     [Fact]
     public void LableOwnEnabledGivesOpaqueGreyText()
     {
@@ -33,17 +23,17 @@ public class SkinnedLabelAndPaneTests
         var link = new ELREVAN_LinkLable { Text = "Open the file", Size = new Size(150, 30), OverrideOnPaint = true,
             LinkColor = Color.FromArgb(0, 0, 200), ActiveLinkColor = Color.FromArgb(200, 0, 0) };
         var bitmap = Ui.Paint(link);
-        Assert.True(Count(bitmap, link.LinkColor) > 20);
-        Assert.Equal(0, Count(bitmap, link.ActiveLinkColor));
+        Assert.True(Ui.Count(bitmap, link.LinkColor) > 20);
+        Assert.Equal(0, Ui.Count(bitmap, link.ActiveLinkColor));
         int underline = 0;
         for (int y = 0; y < bitmap.Height; y++)
-            underline = Math.Max(underline, Count(bitmap, link.LinkColor, y));
+            underline = Math.Max(underline, Ui.Count(bitmap, link.LinkColor, y));
         Assert.True(underline > 50, "longest row " + underline);
 
         Ui.Raise(link, "OnMouseDown", Ui.Mouse(5, 5));
         bitmap = Ui.Paint(link);
-        Assert.True(Count(bitmap, link.ActiveLinkColor) > 20);
-        Assert.Equal(0, Count(bitmap, link.LinkColor));
+        Assert.True(Ui.Count(bitmap, link.ActiveLinkColor) > 20);
+        Assert.Equal(0, Ui.Count(bitmap, link.LinkColor));
     }
 
     [Fact]

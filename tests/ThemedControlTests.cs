@@ -138,11 +138,6 @@ public class ThemedControlTests
     {
         var parent = new Panel { Size = new Size(200, 30) };
         var link = new ELREVAN_LinkLabel { Text = "Details", HasLine = false, Size = new Size(100, 30), Parent = parent };
-        var bitmap = Ui.Paint(link);
-        bool drawn = false;
-        for (int x = 0; x < bitmap.Width; x++)
-            for (int y = 0; y < bitmap.Height; y++)
-                drawn |= bitmap.GetPixel(x, y).ToArgb() == link.ForeColor.ToArgb();
-        Assert.True(drawn);
+        Assert.True(Ui.Count(Ui.Paint(link), link.ForeColor) > 0);
     }
 }
