@@ -70,18 +70,19 @@ namespace TALSADEX
 			{
 				// Mirrors the identifier width across the control for right-to-left layout. For
 				// example, Location.X 10, client width 300 and width 50 give 20 + 300 - 50 - 1 =
-				// 269. Each time Yes is seen, the current value is mirrored again.
+				// 269. Each later change of direction mirrors the current value again.
 				m_identifierWidth = Location.X * 2 + this.ClientRectangle.Width - m_identifierWidth - 1;
 			}
 
 		}
 		private void ELREVANTabControl_RightToLeftChanged(object sender, EventArgs e)
 		{
-			RTL = this.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
-			if (RTL)
+			bool rtl = this.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
+			if (rtl != RTL)
 			{
 				m_identifierWidth = Location.X * 2 + this.ClientRectangle.Width - m_identifierWidth - 1;
 			}
+			RTL = rtl;
 		}
 		
 		private void OnParentPaint(object sender, PaintEventArgs e)
@@ -427,10 +428,8 @@ namespace TALSADEX
 					tabTitleRect);
 
 				Rectangle temp = tabTitleRect;
-				// Mirrors the RTL rectangle back using Width. In the example above, with Width
-				// 300, text is drawn at 300 - 220 - 80 = 0.
-				int x = RTL?Width-temp.X-temp.Width:temp.X;
-				temp = new Rectangle(x, temp.Y, temp.Width, e.Bounds.Height);
+				// The text goes in the same, already mirrored, rectangle as the fill.
+				temp = new Rectangle(temp.X, temp.Y, temp.Width, e.Bounds.Height);
 
 				TextRenderer.DrawText(e.Graphics, tabName, tabFont, temp, this.foregroundColor);
 
@@ -440,18 +439,18 @@ namespace TALSADEX
 				{
 					tabFont.Dispose();
 				}
-				else
-				{
-					backBrush.Dispose();
-				}
+				backBrush.Dispose();
 
 				surfaceBrush.Dispose();
 
 				PatchInternalBackground( e );
-				this.ResumeLayout();
 			}
 			catch (Exception )
 			{
+			}
+			finally
+			{
+				this.ResumeLayout();
 			}
 		}
 
@@ -656,6 +655,7 @@ namespace TALSADEX
 						panelColor = Color.Transparent;
 						panelBackImage = Properties.Resources.transparent_highlight;
 						this.foregroundBrush = System.Drawing.Brushes.Black;
+						this.foregroundColor = Color.Black;
 						break;
 					case Schema.SCS:
 						this.m_SelectedTabBackgroundColor = Color.FromArgb(86, 126, 185);
@@ -663,6 +663,7 @@ namespace TALSADEX
 						panelColor = Color.White;
 						panelBackImage = Properties.Resources.inner_pane_center;
 						this.foregroundBrush = new System.Drawing.SolidBrush( System.Drawing.Color.White );
+						this.foregroundColor = Color.White;
 						break;
 						case Schema.FamilyWhiteBg:
 						m_SelectedTabBackgroundColor = Color.FromArgb(86, 126, 185);
@@ -670,6 +671,7 @@ namespace TALSADEX
 						panelColor = Color.White;
 						panelBackImage = Properties.Resources.inner_pane_center;
 						this.foregroundBrush = new System.Drawing.SolidBrush( System.Drawing.Color.White );
+						this.foregroundColor = Color.White;
 						break;
 						
 					case Schema.NONE:

@@ -46,6 +46,7 @@ namespace TALSADEX
 			VisitedLinkColor = System.Drawing.Color.FromArgb(31,112,176);
 			ActiveLinkColor = System.Drawing.Color.FromArgb(31,112,176);
 			UseCompatibleTextRendering = false;
+			liveLink = true;
 		}
 		#endregion
 

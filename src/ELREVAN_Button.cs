@@ -125,6 +125,7 @@ namespace TALSADEX
 				// Text wraps at the maximum width less the padding; with a width of 0 the wrap
 				// width is negative.
 				var textSize = g.MeasureString(Text, Font, MaximumSize.Width - TEXT_PADDING);
+				g.Dispose();
 				// With the 29-pixel minimum, a text line 15 pixels high gives max(29, 15 + 20) =
 				// 35, then capped at 29 by the maximum.
 				int height = Math.Max(MinimumSize.Height, (int)Math.Ceiling(textSize.Height) + TEXT_PADDING);

@@ -126,13 +126,15 @@ namespace TALSADEX
 				int maxItemWidth = 0;
 				foreach (var item in this.Items)
 				{
-					var itemText = item.ToString();
+					// Measured as OnDrawItem shows it: DictionaryEntry items by their Value.
+					var itemText = item is DictionaryEntry entry ? entry.Value.ToString() : item.ToString();
 					var itemTextSize = g.MeasureString(itemText, this.Font);
 					// Right padding is counted twice, so with padding 6 an item measuring 80.2
 					// pixels needs 6 + 81 + 12 = 99 pixels.
 					int itemWidth = this.Padding.Left + (int)Math.Ceiling(itemTextSize.Width) + (this.Padding.Right * 2);
 					maxItemWidth = Math.Max(maxItemWidth, itemWidth);
 				}
+				g.Dispose();
 				// An empty Items list leaves maxItemWidth at 0, so the width falls back to the
 				// stored minimum.
 				int width = Math.Max(this.MinimumSize.Width, maxItemWidth);

@@ -40,16 +40,17 @@ namespace TALSADEX
 
 
         /// <summary>
-        /// Hides Control.Enabled: the getter returns the private field, which nothing ever sets to
-        /// false, and the setter ignores the value and keeps the base control enabled.
+        /// Hides Control.Enabled: the getter returns the private field, and the setter stores the
+        /// value but keeps the base control enabled.
         /// </summary>
         public new bool Enabled
         {
             get { return enabled; }
             set
             {
-                    // The control is always left enabled, so the OnClick and OnHelpRequested
-                    // checks always pass.
+                    // The base control is always left enabled; OnClick and OnHelpRequested check
+                    // the stored value instead.
+                    enabled = value;
                     base.Enabled = true;
             }
         }
@@ -87,12 +88,12 @@ namespace TALSADEX
         #region EVENT HANDLER
 
         /// <summary>
-        /// A click on an unselected button selects it before the Click event is raised; a click
-        /// never deselects, so callers must clear the other buttons themselves.
+        /// A click on an unselected, enabled button selects it before the Click event is raised; a
+        /// click never deselects, so callers must clear the other buttons themselves.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            if (this.isSelected == false)
+            if (this.isSelected == false && this.Enabled == true)
             {
                 this.IsSelected = true;
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -25,12 +26,18 @@ namespace TALSADEX
 			base.Dispose(disposing);
 		}
 
+		protected override void OnFontChanged(EventArgs e)
+		{
+			base.OnFontChanged(e);
+			ApplyTheme();
+		}
+
 		private void ApplyTheme()
 		{
 			BackColor = ThemeManager.Colors.Label.BackColor;
 			ForeColor = ThemeManager.Colors.Label.ForeColor;
-			// Bold labels are treated as captions and get their own colour, chosen only when the
-			// theme is applied.
+			// Bold labels are treated as captions and get their own colour, chosen again whenever
+			// the theme or the font changes.
 			if (Font.Bold)
 			{
 				// Caption text color

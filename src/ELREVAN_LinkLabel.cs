@@ -60,16 +60,15 @@ namespace TALSADEX
 
 			if (TextAlign == ContentAlignment.MiddleLeft)
 			{
-				// Centred on the parent's height rather than this control's, so Parent must be set
-				// before painting.
-				rect.Y = (Parent.Height - rect.Height) / 2;
+				rect.Y = (Height - rect.Height) / 2;
 			}
 
+			using (var brush = new SolidBrush(ForeColor))
 			using (var format = this.RightToLeft == RightToLeft.Yes
 							? new StringFormat(StringFormatFlags.DirectionRightToLeft)
 							: new StringFormat())
 			{
-				e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), rect, format);
+				e.Graphics.DrawString(Text, Font, brush, rect, format);
 			}
 		}
 

@@ -55,16 +55,22 @@ namespace TALSADEX
                 base.OnPaintBackground(e);
                 Color color = getLinkColor();
 
-                e.Graphics.DrawString(this.Text, this.Font,
-                    new SolidBrush(color), this.ClientRectangle,
-                    StringFormat.GenericTypographic);
+                using (var brush = new SolidBrush(color))
+                {
+                    e.Graphics.DrawString(this.Text, this.Font,
+                        brush, this.ClientRectangle,
+                        StringFormat.GenericTypographic);
+                }
 
                 SizeF size = e.Graphics.MeasureString(this.Text, this.Font,
                     new PointF(0, 0), StringFormat.GenericTypographic);
                 float p1 = size.Width,
                       p2 = size.Height + 1; 
 
-                e.Graphics.DrawLine(new Pen(color, 1), new PointF(0, p2), new PointF(p1, p2));
+                using (var pen = new Pen(color, 1))
+                {
+                    e.Graphics.DrawLine(pen, new PointF(0, p2), new PointF(p1, p2));
+                }
             }
             else
             {

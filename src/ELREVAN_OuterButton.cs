@@ -109,9 +109,9 @@ namespace TALSADEX
 			{
 				if (this.Parent != null)
 				{
-					// The cast throws for a parent that is not a Form, and the catch swallows it,
-					// so such a button never counts as accept. isAccept is never reset to false.
-					if (((Form)this.Parent).AcceptButton == this)
+					// FindForm is null while the parent is not yet on a form, and the catch
+					// swallows the exception. isAccept is never reset to false.
+					if (this.FindForm().AcceptButton == this)
 					{
 						isAccept = true;
 					}
@@ -136,7 +136,7 @@ namespace TALSADEX
 			{
 				try
 				{
-					if (((Form)this.Parent).AcceptButton == this)
+					if (this.FindForm().AcceptButton == this)
 
 						isAccept = true;
 				}

@@ -95,9 +95,9 @@ namespace TALSADEX
 
             try
             {
-                // The cast throws when the parent is not a Form, such as a panel, and the empty
-                // catch leaves isAccept unchanged; isAccept is never cleared.
-                if (Parent != null && ((Form)Parent).AcceptButton == this)
+                // FindForm is null while the parent is not yet on a form, and the empty catch
+                // leaves isAccept unchanged; isAccept is never cleared.
+                if (Parent != null && FindForm().AcceptButton == this)
                     isAccept = true;
             }
             catch { }
@@ -118,7 +118,7 @@ namespace TALSADEX
             {
                 try
                 {
-                    if (((Form)Parent) != null && ((Form)Parent).AcceptButton == this)
+                    if (FindForm() != null && FindForm().AcceptButton == this)
                     {
                         isAccept = true;
                     }

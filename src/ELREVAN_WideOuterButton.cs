@@ -101,9 +101,9 @@ namespace TALSADEX
 
             try
             {
-                // The cast throws when the parent is not a Form, such as a panel, and the empty
-                // catch leaves isAccept unchanged.
-                if (Parent != null && ((Form)Parent).AcceptButton == this)
+                // FindForm is null while the parent is not yet on a form, and the empty catch
+                // leaves isAccept unchanged.
+                if (Parent != null && FindForm().AcceptButton == this)
                     isAccept = true;
             }
             catch { }
@@ -124,7 +124,7 @@ namespace TALSADEX
             {
                 try
                 {
-                    if (((Form)Parent) != null && ((Form)Parent).AcceptButton == this)
+                    if (FindForm() != null && FindForm().AcceptButton == this)
                     {
                         isAccept = true;
                     }

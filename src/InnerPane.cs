@@ -120,17 +120,19 @@ namespace TALSADEX
                 path.Dispose();
                 fillBrush.Dispose();
             }
+            base.OnPaint(e);
             this.ResumeLayout();
         }
 
         /// <summary>
-        /// Only ThumbPosition, sent when the thumb is released, clears the flag and repaints. Every
-        /// other scroll type, including EndScroll from the mouse wheel, sets it.
+        /// ThumbPosition, sent when the thumb is released, and EndScroll, which ends every scroll
+        /// including one by the mouse wheel, clear the flag and repaint. Every other scroll type
+        /// sets it.
         /// </summary>
         private void InnerPane_Scroll(object sender, ScrollEventArgs e)
         {
             //will not run scroll logic when the scroller is being dragged by the mouse
-            if (e.Type == ScrollEventType.ThumbPosition)
+            if (e.Type == ScrollEventType.ThumbPosition || e.Type == ScrollEventType.EndScroll)
             {
                 scrollPressed = false;
             }
@@ -139,20 +141,18 @@ namespace TALSADEX
                 scrollPressed = true;
             }
             //will run scroll logic when the scroll is released i.e. mouse click release
-            if (e.Type == ScrollEventType.ThumbPosition)
+            if (e.Type == ScrollEventType.ThumbPosition || e.Type == ScrollEventType.EndScroll)
             {
                 this.Invalidate();
             }
         }
 
         /// <summary>
-        /// Polled every 50 ms. Invalidates once per scroll that leaves the flag set, then waits
+        /// Polled every 50 ms. Invalidates once while a scroll keeps the flag set, then waits
         /// until the flag clears before doing so again.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            //will run the logic for the Mouse Wheel Scrolling in which case the Scroll Event Type is End Scroll
-            //it will run once for every new scrolling i.e. every time you use the mouse wheel
             if (scrollPressed && invalidated == false)
             {
                 this.Invalidate();

@@ -156,7 +156,7 @@ namespace TALSADEX
                     new StateColor(SystemColors.ControlText, SystemColors.GrayText, SystemColors.ControlText), // Gray label for disabled state
                     borderColor: SystemColors.ControlText,
                     selectionBackColor: SystemColors.Highlight,
-                    selectionForeColor: SystemColors.ControlText
+                    selectionForeColor: SystemColors.HighlightText
                 ),
                 groupBox: new GroupBoxColors(SystemColors.Window, SystemColors.WindowText, SystemColors.WindowText),
                 dataGridView: new DataGridViewColors(

@@ -9,7 +9,7 @@ intptr_t GetWindow(intptr_t hwnd, int cmd)
     return 0;
 }
 
-int SendMessage(intptr_t hwnd, int message, int wParam, intptr_t lParam)
+intptr_t SendMessage(intptr_t hwnd, int message, int wParam, intptr_t lParam)
 {
     return 0;
 }

@@ -50,6 +50,12 @@ public class SkinnedButtonTests
         Ui.Shows(normal, button.BackgroundImage);
         Ui.Raise(button, "OnEnter", EventArgs.Empty);
         Ui.Shows(focus, button.BackgroundImage);
+
+        var inPanel = (Button)Activator.CreateInstance(type);
+        form.AcceptButton = inPanel;
+        new Panel { Parent = form }.Controls.Add(inPanel);
+        inPanel.Text = "Go";
+        Ui.Shows(normal, inPanel.BackgroundImage);
     }
 
     [Fact]
@@ -129,5 +135,11 @@ public class SkinnedButtonTests
         Assert.Equal(1, clicks);
         Ui.Raise(button, "OnMouseEnter", EventArgs.Empty);
         Ui.Shows("green_mouse_over_1", button.BackgroundImage);
+
+        button.Enabled = false;
+        button.IsSelected = false;
+        Ui.Raise(button, "OnClick", EventArgs.Empty);
+        Assert.False(button.IsSelected);
+        Assert.Equal(1, clicks);
     }
 }

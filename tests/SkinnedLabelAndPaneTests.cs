@@ -49,6 +49,10 @@ public class SkinnedLabelAndPaneTests
         link.LinkState(true);
         Ui.Raise(link, "OnClick", EventArgs.Empty);
         Assert.Equal(1, clicks);
+        var designed = new ELREVAN_BlueLinkLable(new System.ComponentModel.Container());
+        designed.Click += (s, e) => clicks++;
+        Ui.Raise(designed, "OnClick", EventArgs.Empty);
+        Assert.Equal(2, clicks);
 
         int length = link.LinkArea.Length;
         link.SetSelection();
@@ -73,6 +77,7 @@ public class SkinnedLabelAndPaneTests
     public void InnerPanePaintsARoundedFilledAndBorderedRectangle()
     {
         var pane = new InnerPane { Size = new Size(100, 60), FillColor = Color.Yellow, BorderColor = Color.Blue, RoundCorners = 10 };
+        Ui.Raise(pane, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, 0));
         var bitmap = Ui.Paint(pane);
         Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(50, 30).ToArgb());
         Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(50, 0).ToArgb());
@@ -102,20 +107,39 @@ public class SkinnedLabelAndPaneTests
         tabs.TabSchema = ELREVANTabControl.Schema.NONE;
         tabs.SelectedTabBackgroundColor = Color.Red;
         Assert.Equal(Color.Red, tabs.SelectedTabBackgroundColor);
+        tabs.TabTextColor = Color.Black;
+
+        var tab = new Rectangle(50, 2, 60, 20);
+        Func<Bitmap> draw = () =>
+        {
+            var drawn = new Bitmap(300, 200);
+            using (var g = Graphics.FromImage(drawn))
+            {
+                Ui.Raise(tabs, "OnDrawItem", new DrawItemEventArgs(g, tabs.Font, tab, 1, DrawItemState.None));
+            }
+            return drawn;
+        };
+        // Without the panels the drawing stops early, and layout must still go on.
+        draw();
+        int layouts = 0;
+        tabs.Layout += (s, e) => layouts++;
+        tabs.PerformLayout();
+        Assert.Equal(1, layouts);
 
         tabs.RightInternalBackground = new Panel();
         tabs.TopInternalBackground = new Panel();
         tabs.TopLeftInternalBackground = new Panel();
         tabs.TopRightInternalBackground = new Panel();
         tabs.LeftInternalBackground = new Panel();
-        var bitmap = new Bitmap(300, 200);
-        var tab = new Rectangle(50, 2, 60, 20);
-        using (var g = Graphics.FromImage(bitmap))
-        {
-            Ui.Raise(tabs, "OnDrawItem", new DrawItemEventArgs(g, tabs.Font, tab, 1, DrawItemState.None));
-        }
+        var bitmap = draw();
         Assert.Equal(tabs.UnSelectedTabBackgroundColor.ToArgb(), bitmap.GetPixel(52, 4).ToArgb());
         Assert.Equal(new Rectangle(10 + 110 + 3, 20 + tabs.ClientRectangle.Y + 3, 300 - 110 - 3, 20), tabs.RightInternalBackground.Bounds);
         Assert.Equal(Color.Red, tabs.LeftInternalBackground.BackColor);
+
+        // Right to left, the title is drawn in the mirrored tab it fills.
+        tabs.RightToLeft = RightToLeft.Yes;
+        bitmap = draw();
+        Assert.Equal(tabs.UnSelectedTabBackgroundColor.ToArgb(), bitmap.GetPixel(300 - 52, 4).ToArgb());
+        Assert.True(Ui.Count(bitmap.Clone(new Rectangle(300 - 110, 2, 60, 20), bitmap.PixelFormat), Color.Black) > 0);
     }
 }

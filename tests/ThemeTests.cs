@@ -58,8 +58,9 @@ public class ThemeTests : IDisposable
     }
 
     [Fact]
-    public void PalettesCarryTheirLogos()
+    public void PalettesCarryTheirLogosAndReadableSelectionColours()
     {
+        Assert.Equal(SystemColors.HighlightText, ThemePalette.GetColorsForTheme(AppTheme.HighContrast).ComboBox.SelectionForeColor);
         Ui.Shows("intel_logo", ThemePalette.GetColorsForTheme(AppTheme.Light).IntelLogo.IntelLogo);
         Ui.Shows("intel_logo_high_contrast", ThemePalette.GetColorsForTheme(AppTheme.Dark).IntelLogo.IntelLogo);
     }

@@ -92,6 +92,16 @@ public class ThemedControlTests
             text = (int)Math.Ceiling(g.MeasureString(longest, combo.Font).Width);
         }
         Assert.Equal(combo.Padding.Left + text + combo.Padding.Right * 2, combo.Width);
+
+        // A DictionaryEntry is measured by the Value it shows.
+        longest = new string('W', 50);
+        combo.Items.Add(new DictionaryEntry("key", longest));
+        combo.MinimumSize = new Size(150, 0);
+        using (var g = combo.CreateGraphics())
+        {
+            text = (int)Math.Ceiling(g.MeasureString(longest, combo.Font).Width);
+        }
+        Assert.Equal(combo.Padding.Left + text + combo.Padding.Right * 2, combo.Width);
     }
 
     [Fact]
@@ -136,7 +146,7 @@ public class ThemedControlTests
     [Fact]
     public void LinkLabelWithoutLinePaintsPlainText()
     {
-        var parent = new Panel { Size = new Size(200, 30) };
+        var parent = new Panel { Size = new Size(200, 120) };
         var link = new ELREVAN_LinkLabel { Text = "Details", HasLine = false, Size = new Size(100, 30), Parent = parent };
         Assert.True(Ui.Count(Ui.Paint(link), link.ForeColor) > 0);
     }

@@ -36,7 +36,7 @@ namespace Gui.Forms
         }
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        static extern int SendMessage(IntPtr hwnd, int message, int wParam, IntPtr lParam);
+        static extern IntPtr SendMessage(IntPtr hwnd, int message, int wParam, IntPtr lParam);
 
         [DllImport("user32.dll", EntryPoint = "GetWindow", ExactSpelling = true)]
         private static extern IntPtr GetWindow(IntPtr hwnd, int cmd);
@@ -56,6 +56,7 @@ namespace Gui.Forms
         private static Form st_OwnerForm;
 
         private IContainer components;
+        private IntPtr previousOwnerIcon;
         private ELREVAN_OuterButton btnYes;
         private ELREVAN_OuterButton btnOk;
         private ELREVAN_OuterButton btnCancel;
@@ -352,16 +353,15 @@ namespace Gui.Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Sets the large icon on the top-level owner while the dialog is shown. OnClosed
-            // clears it again.
-            MessageForm.SendMessage(GetTopLevelOwner(this), WM_SETICON, ICON_BIG, Icon.Handle);
+            // Sets the large icon on the top-level owner while the dialog is shown, keeping the
+            // one it replaces for OnClosed to put back.
+            previousOwnerIcon = MessageForm.SendMessage(GetTopLevelOwner(this), WM_SETICON, ICON_BIG, Icon.Handle);
         }
 
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            // Sending a zero handle removes the large icon that OnLoad set.
-            MessageForm.SendMessage(GetTopLevelOwner(this), WM_SETICON, ICON_BIG, new IntPtr(0));
+            MessageForm.SendMessage(GetTopLevelOwner(this), WM_SETICON, ICON_BIG, previousOwnerIcon);
         }
 
 
