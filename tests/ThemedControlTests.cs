@@ -83,25 +83,22 @@ public class ThemedControlTests
         combo.MinimumSize = new Size(150, 0);
         Assert.Equal(150, combo.Width);
 
-        string longest = new string('W', 40);
-        combo.Items.Add(longest);
-        combo.MinimumSize = new Size(150, 0);
-        int text;
-        using (var g = combo.CreateGraphics())
+        Action<object, string> widensTo = (item, shown) =>
         {
-            text = (int)Math.Ceiling(g.MeasureString(longest, combo.Font).Width);
-        }
-        Assert.Equal(combo.Padding.Left + text + combo.Padding.Right * 2, combo.Width);
-
+            combo.Items.Add(item);
+            combo.MinimumSize = new Size(150, 0);
+            int text;
+            using (var g = combo.CreateGraphics())
+            {
+                text = (int)Math.Ceiling(g.MeasureString(shown, combo.Font).Width);
+            }
+            Assert.Equal(combo.Padding.Left + text + combo.Padding.Right * 2, combo.Width);
+        };
+        string longest = new string('W', 40);
+        widensTo(longest, longest);
         // A DictionaryEntry is measured by the Value it shows.
         longest = new string('W', 50);
-        combo.Items.Add(new DictionaryEntry("key", longest));
-        combo.MinimumSize = new Size(150, 0);
-        using (var g = combo.CreateGraphics())
-        {
-            text = (int)Math.Ceiling(g.MeasureString(longest, combo.Font).Width);
-        }
-        Assert.Equal(combo.Padding.Left + text + combo.Padding.Right * 2, combo.Width);
+        widensTo(new DictionaryEntry("key", longest), longest);
     }
 
     [Fact]
