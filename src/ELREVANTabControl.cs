@@ -427,11 +427,11 @@ namespace TALSADEX
 					backBrush,
 					tabTitleRect);
 
-				Rectangle temp = tabTitleRect;
+				Rectangle textRect = tabTitleRect;
 				// The text goes in the same, already mirrored, rectangle as the fill.
-				temp = new Rectangle(temp.X, temp.Y, temp.Width, e.Bounds.Height);
+				textRect = new Rectangle(textRect.X, textRect.Y, textRect.Width, e.Bounds.Height);
 
-				TextRenderer.DrawText(e.Graphics, tabName, tabFont, temp, this.foregroundColor);
+				TextRenderer.DrawText(e.Graphics, tabName, tabFont, textRect, this.foregroundColor);
 
 				sf.Dispose();
 

@@ -195,12 +195,12 @@ namespace TALSADEX
 			{
 				e.Graphics.FillRectangle(brush, e.Bounds);
 			}
-			var drawingItemText = this.Items[e.Index];
+			var drawingItem = this.Items[e.Index];
 			// DictionaryEntry items show their Value rather than the type name that ToString would
 			// give.
-			string displayText = drawingItemText is DictionaryEntry entry
+			string displayText = drawingItem is DictionaryEntry entry
 				? entry.Value.ToString()
-				: drawingItemText.ToString();
+				: drawingItem.ToString();
 			// Set the item's text format
 			using (var format = this.RightToLeft == RightToLeft.Yes
 				? new StringFormat(StringFormatFlags.DirectionRightToLeft)

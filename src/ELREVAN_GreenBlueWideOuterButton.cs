@@ -30,7 +30,7 @@ namespace TALSADEX
         public ELREVAN_GreenBlueWideOuterButton(IContainer container)
         {
             InitializeComponent();
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_GreenBlueWideOuterButton_EnabledChanged(null, null);
         }
 
         protected override bool ShowFocusCues
@@ -126,7 +126,7 @@ namespace TALSADEX
             this.NotifyDefault(false);
         }
 
-        private void ELREVAN_OuterButton_MouseDown(object sender, MouseEventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_MouseDown(object sender, MouseEventArgs e)
         {
 
         }
@@ -135,7 +135,7 @@ namespace TALSADEX
         /// After a release the pointer is still over the button, so the mouse-over image is
         /// restored, picked by focus and selection.
         /// </summary>
-        private void ELREVAN_OuterButton_MouseUp(object sender, MouseEventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_MouseUp(object sender, MouseEventArgs e)
         {
             if (this.Focused == true)
             {
@@ -164,7 +164,7 @@ namespace TALSADEX
         /// <summary>
         /// Losing focus goes back to the plain image even if the pointer is still over the button.
         /// </summary>
-        private void ELREVAN_OuterButton_Leave(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_Leave(object sender, EventArgs e)
         {
             if (this.isSelected == true)
             {
@@ -183,7 +183,7 @@ namespace TALSADEX
         /// Pointer left: show the focused image if the button still has focus, otherwise the plain
         /// one.
         /// </summary>
-        private void ELREVAN_OuterButton_MouseLeave(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_MouseLeave(object sender, EventArgs e)
         {
             if (this.Focused == true)
             {
@@ -212,7 +212,7 @@ namespace TALSADEX
         /// <summary>
         /// Same four-way choice as MouseUp: focused or not, selected (green) or not (blue).
         /// </summary>
-        private void ELREVAN_OuterButton_MouseEnter(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_MouseEnter(object sender, EventArgs e)
         {
             if (this.Focused == true)
             {
@@ -238,7 +238,7 @@ namespace TALSADEX
             }
         }
 
-        private void ELREVAN_OuterButton_Enter(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_Enter(object sender, EventArgs e)
         {
            
             if (this.isSelected == true)
@@ -253,9 +253,9 @@ namespace TALSADEX
 
       
 
-        private void ELREVAN_OuterButton_TextChanged(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_TextChanged(object sender, EventArgs e)
         {
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_GreenBlueWideOuterButton_EnabledChanged(null, null);
         }
 
         
@@ -263,7 +263,7 @@ namespace TALSADEX
         /// <summary>
         /// Empty; the constructor and TextChanged call it directly with null arguments.
         /// </summary>
-        private void ELREVAN_OuterButton_EnabledChanged(object sender, EventArgs e)
+        private void ELREVAN_GreenBlueWideOuterButton_EnabledChanged(object sender, EventArgs e)
         {
         }
 
@@ -297,14 +297,14 @@ namespace TALSADEX
             this.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Size = new System.Drawing.Size(136, 33);
             this.UseVisualStyleBackColor = false;
-            this.TextChanged += new System.EventHandler(this.ELREVAN_OuterButton_TextChanged);
-            this.MouseLeave += new System.EventHandler(this.ELREVAN_OuterButton_MouseLeave);
-            this.Leave += new System.EventHandler(this.ELREVAN_OuterButton_Leave);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ELREVAN_OuterButton_MouseDown);
-            this.Enter += new System.EventHandler(this.ELREVAN_OuterButton_Enter);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ELREVAN_OuterButton_MouseUp);
-            this.EnabledChanged += new System.EventHandler(this.ELREVAN_OuterButton_EnabledChanged);
-            this.MouseEnter += new System.EventHandler(this.ELREVAN_OuterButton_MouseEnter);
+            this.TextChanged += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_TextChanged);
+            this.MouseLeave += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_MouseLeave);
+            this.Leave += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_Leave);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ELREVAN_GreenBlueWideOuterButton_MouseDown);
+            this.Enter += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_Enter);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ELREVAN_GreenBlueWideOuterButton_MouseUp);
+            this.EnabledChanged += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_EnabledChanged);
+            this.MouseEnter += new System.EventHandler(this.ELREVAN_GreenBlueWideOuterButton_MouseEnter);
             this.ResumeLayout(false);
         }
 

@@ -64,12 +64,12 @@ namespace TALSADEX
 
                 SizeF size = e.Graphics.MeasureString(this.Text, this.Font,
                     new PointF(0, 0), StringFormat.GenericTypographic);
-                float p1 = size.Width,
-                      p2 = size.Height + 1; 
+                float lineEnd = size.Width,
+                      lineY = size.Height + 1; 
 
                 using (var pen = new Pen(color, 1))
                 {
-                    e.Graphics.DrawLine(pen, new PointF(0, p2), new PointF(p1, p2));
+                    e.Graphics.DrawLine(pen, new PointF(0, lineY), new PointF(lineEnd, lineY));
                 }
             }
             else

@@ -27,16 +27,16 @@ namespace TALSADEX
             InitializeComponent();
             // Applies the enabled look once, since the setter only reacts to an actual change from
             // the initial true.
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_MediumOuterButton_EnabledChanged(null, null);
         }
 
-        void ELREVAN_OuterButton_MouseDown(object sender, MouseEventArgs e)
+        void ELREVAN_MediumOuterButton_MouseDown(object sender, MouseEventArgs e)
         {
             if (Enabled)
                 BackgroundImage = Properties.Resources.medium_pressed;
         }
 
-        void ELREVAN_OuterButton_MouseUp(object sender, MouseEventArgs e)
+        void ELREVAN_MediumOuterButton_MouseUp(object sender, MouseEventArgs e)
         {
             if (Enabled)
             {
@@ -57,7 +57,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_MouseLeave(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_MouseLeave(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -78,7 +78,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_MouseEnter(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_MouseEnter(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -134,7 +134,7 @@ namespace TALSADEX
             NotifyDefault(false);
         }
 
-        void ELREVAN_OuterButton_EnabledChanged(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_EnabledChanged(object sender, System.EventArgs e)
         {
             // A button with empty text keeps its current look and tab stop; the update runs again
             // when text is set.
@@ -145,7 +145,7 @@ namespace TALSADEX
             {
                 // Reuses the mouse-leave look so re-enabling picks focus, default or normal by
                 // current state.
-                ELREVAN_OuterButton_MouseLeave(sender, e);
+                ELREVAN_MediumOuterButton_MouseLeave(sender, e);
             }
             else
             {
@@ -175,7 +175,7 @@ namespace TALSADEX
                 bool change = enabled != value;
                 enabled = value;
                 if (change)
-                    ELREVAN_OuterButton_EnabledChanged(null, null);
+                    ELREVAN_MediumOuterButton_EnabledChanged(null, null);
             }
         }
 
@@ -186,7 +186,7 @@ namespace TALSADEX
                 base.OnClick(e);
         }
 
-        void ELREVAN_OuterButton_Leave(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_Leave(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -197,7 +197,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_Enter(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_Enter(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -208,11 +208,11 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_TextChanged(object sender, System.EventArgs e)
+        void ELREVAN_MediumOuterButton_TextChanged(object sender, System.EventArgs e)
         {
             // Reapplies the enabled look when text changes, covering buttons whose text was empty
             // at the last update.
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_MediumOuterButton_EnabledChanged(null, null);
         }
 
         protected override void Dispose(bool disposing)
@@ -236,14 +236,14 @@ namespace TALSADEX
             this.FlatAppearance.MouseOverBackColor = Color.Transparent;
             this.FlatStyle = FlatStyle.Flat;
             this.UseVisualStyleBackColor = false;
-            this.TextChanged += new EventHandler(this.ELREVAN_OuterButton_TextChanged);
-            this.MouseLeave += new EventHandler(this.ELREVAN_OuterButton_MouseLeave);
-            this.Leave += new EventHandler(this.ELREVAN_OuterButton_Leave);
-            this.MouseDown += new MouseEventHandler(this.ELREVAN_OuterButton_MouseDown);
-            this.Enter += new EventHandler(this.ELREVAN_OuterButton_Enter);
-            this.MouseUp += new MouseEventHandler(this.ELREVAN_OuterButton_MouseUp);
-            this.EnabledChanged += new EventHandler(this.ELREVAN_OuterButton_EnabledChanged);
-            this.MouseEnter += new EventHandler(this.ELREVAN_OuterButton_MouseEnter);
+            this.TextChanged += new EventHandler(this.ELREVAN_MediumOuterButton_TextChanged);
+            this.MouseLeave += new EventHandler(this.ELREVAN_MediumOuterButton_MouseLeave);
+            this.Leave += new EventHandler(this.ELREVAN_MediumOuterButton_Leave);
+            this.MouseDown += new MouseEventHandler(this.ELREVAN_MediumOuterButton_MouseDown);
+            this.Enter += new EventHandler(this.ELREVAN_MediumOuterButton_Enter);
+            this.MouseUp += new MouseEventHandler(this.ELREVAN_MediumOuterButton_MouseUp);
+            this.EnabledChanged += new EventHandler(this.ELREVAN_MediumOuterButton_EnabledChanged);
+            this.MouseEnter += new EventHandler(this.ELREVAN_MediumOuterButton_MouseEnter);
             this.ResumeLayout(false);
         }
     }

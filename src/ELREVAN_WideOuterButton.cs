@@ -27,16 +27,16 @@ namespace TALSADEX
             InitializeComponent();
             // Applies the enabled look once, since the setter only reacts to an actual change from
             // the initial true.
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_WideOuterButton_EnabledChanged(null, null);
         }
 
-        void ELREVAN_OuterButton_MouseDown(object sender, MouseEventArgs e)
+        void ELREVAN_WideOuterButton_MouseDown(object sender, MouseEventArgs e)
         {
             if (Enabled)
                 BackgroundImage = Properties.Resources.w_large_pressed;
         }
 
-        void ELREVAN_OuterButton_MouseUp(object sender, MouseEventArgs e)
+        void ELREVAN_WideOuterButton_MouseUp(object sender, MouseEventArgs e)
         {
             if (Enabled)
             {
@@ -59,7 +59,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_MouseLeave(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_MouseLeave(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -80,7 +80,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_MouseEnter(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_MouseEnter(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -140,7 +140,7 @@ namespace TALSADEX
             NotifyDefault(false);
         }
 
-        void ELREVAN_OuterButton_EnabledChanged(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_EnabledChanged(object sender, System.EventArgs e)
         {
             // A button with empty text keeps its current look and tab stop; the update runs again
             // when text is set.
@@ -151,7 +151,7 @@ namespace TALSADEX
             {
                 // Reuses the mouse-leave look so re-enabling picks focus, default or normal by
                 // current state.
-                ELREVAN_OuterButton_MouseLeave(sender, e);
+                ELREVAN_WideOuterButton_MouseLeave(sender, e);
             }
             else
             {
@@ -181,7 +181,7 @@ namespace TALSADEX
                 // Runs the look update only on a real change, so setting the same value twice
                 // leaves the image as it is.
                 if (change)
-                    ELREVAN_OuterButton_EnabledChanged(null, null);
+                    ELREVAN_WideOuterButton_EnabledChanged(null, null);
             }
         }
 
@@ -191,7 +191,7 @@ namespace TALSADEX
                 base.OnClick(e);
         }
 
-        void ELREVAN_OuterButton_Leave(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_Leave(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -202,7 +202,7 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_Enter(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_Enter(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
@@ -213,11 +213,11 @@ namespace TALSADEX
             }
         }
 
-        void ELREVAN_OuterButton_TextChanged(object sender, System.EventArgs e)
+        void ELREVAN_WideOuterButton_TextChanged(object sender, System.EventArgs e)
         {
             // Reapplies the enabled look when text changes, covering buttons whose text was empty
             // at the last update.
-            ELREVAN_OuterButton_EnabledChanged(null, null);
+            ELREVAN_WideOuterButton_EnabledChanged(null, null);
         }
 
         protected override void Dispose(bool disposing)
@@ -241,14 +241,14 @@ namespace TALSADEX
             this.FlatAppearance.MouseOverBackColor = Color.Transparent;
             this.FlatStyle = FlatStyle.Flat;
             this.UseVisualStyleBackColor = false;
-            this.TextChanged += new EventHandler(this.ELREVAN_OuterButton_TextChanged);
-            this.MouseLeave += new EventHandler(this.ELREVAN_OuterButton_MouseLeave);
-            this.Leave += new EventHandler(this.ELREVAN_OuterButton_Leave);
-            this.MouseDown += new MouseEventHandler(this.ELREVAN_OuterButton_MouseDown);
-            this.Enter += new EventHandler(this.ELREVAN_OuterButton_Enter);
-            this.MouseUp += new MouseEventHandler(this.ELREVAN_OuterButton_MouseUp);
-            this.EnabledChanged += new EventHandler(this.ELREVAN_OuterButton_EnabledChanged);
-            this.MouseEnter += new EventHandler(this.ELREVAN_OuterButton_MouseEnter);
+            this.TextChanged += new EventHandler(this.ELREVAN_WideOuterButton_TextChanged);
+            this.MouseLeave += new EventHandler(this.ELREVAN_WideOuterButton_MouseLeave);
+            this.Leave += new EventHandler(this.ELREVAN_WideOuterButton_Leave);
+            this.MouseDown += new MouseEventHandler(this.ELREVAN_WideOuterButton_MouseDown);
+            this.Enter += new EventHandler(this.ELREVAN_WideOuterButton_Enter);
+            this.MouseUp += new MouseEventHandler(this.ELREVAN_WideOuterButton_MouseUp);
+            this.EnabledChanged += new EventHandler(this.ELREVAN_WideOuterButton_EnabledChanged);
+            this.MouseEnter += new EventHandler(this.ELREVAN_WideOuterButton_MouseEnter);
             this.ResumeLayout(false);
         }
     }

@@ -79,22 +79,22 @@ namespace TALSADEX
                                             this.Padding.Top,
                                             this.Width - this.Padding.Right - this.Padding.Left,
                                             this.Height - this.Padding.Bottom - this.Padding.Top);
-                Rectangle arc1 = new Rectangle(
+                Rectangle topLeftArc = new Rectangle(
                                             this.Padding.Left,
                                             this.Padding.Top,
                                             diameter,
                                             diameter);
-                Rectangle arc2 = new Rectangle(
+                Rectangle bottomLeftArc = new Rectangle(
                                             this.Padding.Left,
                                             this.Padding.Top + innerRect.Height - diameter - 1,
                                             diameter,
                                             diameter);
-                Rectangle arc3 = new Rectangle(
+                Rectangle bottomRightArc = new Rectangle(
                                             innerRect.Width - diameter - 1 + this.Padding.Left,
                                             this.Padding.Top + innerRect.Height - diameter - 1,
                                             diameter,
                                             diameter);
-                Rectangle arc4 = new Rectangle(
+                Rectangle topRightArc = new Rectangle(
                                             innerRect.Width - diameter - 1 + this.Padding.Left,
                                             this.Padding.Top,
                                             diameter,
@@ -103,10 +103,10 @@ namespace TALSADEX
                 // The arcs run clockwise from the top-right corner. CloseAllFigures joins them
                 // with the straight edges.
                 GraphicsPath path = new GraphicsPath();
-                path.AddArc(arc4, 270, 90);
-                path.AddArc(arc3, 0, 90);
-                path.AddArc(arc2, 90, 90);
-                path.AddArc(arc1, 180, 90);
+                path.AddArc(topRightArc, 270, 90);
+                path.AddArc(bottomRightArc, 0, 90);
+                path.AddArc(bottomLeftArc, 90, 90);
+                path.AddArc(topLeftArc, 180, 90);
                 path.CloseAllFigures();
                 //give it round corners
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;

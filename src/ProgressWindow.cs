@@ -62,7 +62,7 @@ namespace TALSADEX
         }
 
 
-        private void InitializeBackgoundWorker()
+        private void InitializeBackgroundWorker()
         {
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
@@ -211,7 +211,7 @@ namespace TALSADEX
             exeFunc = funcToRun;
             passToFunc = inpParams;
 
-            InitializeBackgoundWorker();
+            InitializeBackgroundWorker();
            
 
         }

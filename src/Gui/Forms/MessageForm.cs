@@ -190,14 +190,14 @@ namespace Gui.Forms
             // gap 8. With two buttons the left one starts at 200-80-4=116 and the right one at
             // 204.
             int center = this.Size.Width / 2;
-            int btnOkWidth = btnYes.Width;
-            int btnMargin = btnOkWidth / 10;
+            int buttonWidth = btnYes.Width;
+            int btnMargin = buttonWidth / 10;
 
             switch (buttons)
             {
                 case MessageFormType.OK:
                     btnCancel.Visible = btnYes.Visible = btnNo.Visible = false;
-                    btnOk.Location = new Point(center - btnOkWidth / 2, btnOk.Location.Y);
+                    btnOk.Location = new Point(center - buttonWidth / 2, btnOk.Location.Y);
                     break;
                 case MessageFormType.OKCancel:
                     btnYes.Visible = btnNo.Visible = false;
@@ -205,12 +205,12 @@ namespace Gui.Forms
                     // the right.
                     if (!RTL)
                     {
-                        btnOk.Location = new Point(center - btnOkWidth - btnMargin / 2, btnOk.Location.Y);
+                        btnOk.Location = new Point(center - buttonWidth - btnMargin / 2, btnOk.Location.Y);
                         btnCancel.Location = new Point(center + btnMargin / 2, btnOk.Location.Y);
                     }
                     else
                     {
-                        btnCancel.Location = new Point(center - btnOkWidth - btnMargin / 2, btnOk.Location.Y);
+                        btnCancel.Location = new Point(center - buttonWidth - btnMargin / 2, btnOk.Location.Y);
                         btnOk.Location = new Point(center + btnMargin / 2, btnOk.Location.Y);
                     }
                     break;
@@ -218,12 +218,12 @@ namespace Gui.Forms
                     btnCancel.Visible = btnOk.Visible = false;
                     if (!RTL)
                     {
-                        btnYes.Location = new Point(center - btnOkWidth - btnMargin / 2, btnOk.Location.Y);
+                        btnYes.Location = new Point(center - buttonWidth - btnMargin / 2, btnOk.Location.Y);
                         btnNo.Location = new Point(center + btnMargin / 2, btnOk.Location.Y);
                     }
                     else
                     {
-                        btnNo.Location = new Point(center - btnOkWidth - btnMargin / 2, btnOk.Location.Y);
+                        btnNo.Location = new Point(center - buttonWidth - btnMargin / 2, btnOk.Location.Y);
                         btnYes.Location = new Point(center + btnMargin / 2, btnOk.Location.Y);
                     }
                     break;
@@ -231,17 +231,17 @@ namespace Gui.Forms
                     btnOk.Visible = false;
                     // No sits in the centre. Example: width 400, button 80, gap 8. Yes starts at
                     // 200-120-4=76, No at 160, Cancel at 200+40+4=244.
-                    btnNo.Location = new Point(center - btnOkWidth / 2, btnNo.Location.Y);
+                    btnNo.Location = new Point(center - buttonWidth / 2, btnNo.Location.Y);
                     if (!RTL)
                     {
-                        btnYes.Location = new Point(center - (int)(btnOkWidth * 1.5) - btnMargin / 2, btnYes.Location.Y);
-                        btnCancel.Location = new Point(center + (int)(btnOkWidth * 0.5) + btnMargin / 2, btnCancel.Location.Y);
+                        btnYes.Location = new Point(center - (int)(buttonWidth * 1.5) - btnMargin / 2, btnYes.Location.Y);
+                        btnCancel.Location = new Point(center + (int)(buttonWidth * 0.5) + btnMargin / 2, btnCancel.Location.Y);
                     }
                     else
                     {
                         // In right-to-left mode Yes and Cancel swap sides. No stays in the centre.
-                        btnCancel.Location = new Point(center - (int)(btnOkWidth * 1.5) - btnMargin / 2, btnYes.Location.Y);
-                        btnYes.Location = new Point(center + (int)(btnOkWidth * 0.5) + btnMargin / 2, btnCancel.Location.Y);
+                        btnCancel.Location = new Point(center - (int)(buttonWidth * 1.5) - btnMargin / 2, btnYes.Location.Y);
+                        btnYes.Location = new Point(center + (int)(buttonWidth * 0.5) + btnMargin / 2, btnCancel.Location.Y);
                     }
                     break;
                 default:
@@ -273,10 +273,7 @@ namespace Gui.Forms
             }
         }
 
-        /// <summary>
-        /// Wired to btnYes, so clicking Yes returns DialogResult.Yes.
-        /// </summary>
-        private void btnClose_Click(object sender, EventArgs e)
+        private void btnYes_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Yes;
             this.Close();
@@ -435,7 +432,7 @@ namespace Gui.Forms
             this.btnYes.ForeColor = System.Drawing.Color.FromArgb(0, 59, 108);
             this.btnYes.Name = "btnYes";
             this.btnYes.UseVisualStyleBackColor = true;
-            this.btnYes.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnYes.Click += new System.EventHandler(this.btnYes_Click);
             // 
             // btnOk
             // 
