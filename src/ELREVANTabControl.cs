@@ -295,7 +295,7 @@ namespace TALSADEX
 				// bring to front to force repaint
 				m_LeftInternalBackground.BringToFront();
 
-				m_LeftInternalBackground.BackgroundImage = (Image)null;
+				m_LeftInternalBackground.BackgroundImage = null;
 				m_LeftInternalBackground.SetBounds( 
 					x,
 					y,
@@ -407,7 +407,7 @@ namespace TALSADEX
 				// The top of the page area uses the selected colour, so the selected tab appears
 				// joined to the page.
 				rect.X = cRect.X;
-				rect.Y = cRect.Y + ItemSize.Height; ;
+				rect.Y = cRect.Y + ItemSize.Height;
 				rect.Width = cRect.Width;
 				rect.Height = surfaceHeight;
 					
@@ -427,9 +427,8 @@ namespace TALSADEX
 					backBrush,
 					tabTitleRect);
 
-				Rectangle textRect = tabTitleRect;
 				// The text goes in the same, already mirrored, rectangle as the fill.
-				textRect = new Rectangle(textRect.X, textRect.Y, textRect.Width, e.Bounds.Height);
+				Rectangle textRect = new Rectangle(tabTitleRect.X, tabTitleRect.Y, tabTitleRect.Width, e.Bounds.Height);
 
 				TextRenderer.DrawText(e.Graphics, tabName, tabFont, textRect, this.foregroundColor);
 

@@ -116,8 +116,8 @@ namespace TALSADEX
 		{
 			if (this.Dock == DockStyle.Fill)
 			{
-				base.MinimumSize = new Size(this.MinimumSize.Width, this.MinimumSize.Height);
-				base.MaximumSize = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
+				base.MinimumSize = this.MinimumSize;
+				base.MaximumSize = this.MaximumSize;
 			}
 			else
 			{

@@ -95,7 +95,7 @@ namespace TALSADEX
             {
                 base.Enabled = true;
 
-                bool changed = !(this.enabled == value);
+                bool changed = this.enabled != value;
                 this.enabled = value;
 
                 if (changed)
@@ -309,13 +309,9 @@ namespace TALSADEX
             // only draw checkmark if the checkbox is checked
             if (Checked)
             {
-                float textwidth = e.Graphics.MeasureString(this.Text, this.Font).Width;
-                int buttonwidth = this.Width;
-
                 Image check = Resources.check;
-                // The check is drawn 2 pixels in from the right and top edges; the measured text
-                // width is not used for placement.
-                int checkLeft = buttonwidth - check.Width - 2;
+                // The check is drawn 2 pixels in from the right and top edges.
+                int checkLeft = this.Width - check.Width - 2;
 
                 Point checkPos = new Point(checkLeft, 2);
                 e.Graphics.DrawImage(check, checkPos);
@@ -329,7 +325,6 @@ namespace TALSADEX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ELREVAN_OuterButton));
             this.SuspendLayout();
             // 
             // ELREVAN_CheckedButton

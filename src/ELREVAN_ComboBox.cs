@@ -115,8 +115,8 @@ namespace TALSADEX
 		{
 			if (this.Dock == DockStyle.Fill)
 			{
-				base.MinimumSize = new Size(this.MinimumSize.Width, this.MinimumSize.Height);
-				base.MaximumSize = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
+				base.MinimumSize = this.MinimumSize;
+				base.MaximumSize = this.MaximumSize;
 			}
 			else
 			{
@@ -139,7 +139,7 @@ namespace TALSADEX
 				// stored minimum.
 				int width = Math.Max(this.MinimumSize.Width, maxItemWidth);
 				base.MinimumSize = new Size(width, this.MinimumSize.Height);
-				base.MaximumSize = new Size(this.MaximumSize.Width, this.MaximumSize.Height);
+				base.MaximumSize = this.MaximumSize;
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace TALSADEX
 			}
 			SizeF textSize = e.Graphics.MeasureString(this.Text, this.Font);
 			int paintY = this.Padding.Top + (this.Height - (int)Math.Ceiling(textSize.Height)) / 2;
-			int paintX = this.RightToLeft == RightToLeft.Yes ? this.Width - this.Padding.Left : this.Padding.Left; ;
+			int paintX = this.RightToLeft == RightToLeft.Yes ? this.Width - this.Padding.Left : this.Padding.Left;
 			using (var brush = new SolidBrush(this.ForeColor))
 			using (var format = this.RightToLeft == RightToLeft.Yes
 							? new StringFormat(StringFormatFlags.DirectionRightToLeft)

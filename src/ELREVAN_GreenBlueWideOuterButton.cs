@@ -169,12 +169,10 @@ namespace TALSADEX
             if (this.isSelected == true)
             {
                 this.BackgroundImage = Properties.Resources.green;
-                ;
             }
             else
             {
                 this.BackgroundImage = Properties.Resources.blue;
-                ;
             }
         }
 

@@ -223,7 +223,7 @@ namespace TALSADEX
                 // why OnClick and OnHelpRequested check this property themselves.
                 base.Enabled = true;
 
-                bool changed = !(this.enabled == value);
+                bool changed = this.enabled != value;
                 this.enabled = value;
 
                 if (changed)
@@ -350,5 +350,5 @@ namespace TALSADEX
             this.ResumeLayout(false);
         }
         #endregion
-    };
+    }
 }

@@ -167,5 +167,5 @@ namespace TALSADEX
             this.ResumeLayout(false);
         }
         #endregion
-    };
+    }
 }

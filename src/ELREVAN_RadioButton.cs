@@ -59,5 +59,5 @@ namespace TALSADEX
             this.ResumeLayout(false);
         }
         #endregion
-    };
+    }
 }

@@ -137,5 +137,5 @@ namespace TALSADEX
             this.ResumeLayout(false);
         }
         #endregion
-    };
+    }
 }

@@ -2,13 +2,8 @@
 
 using System;
 using System.Drawing;
-using System.Security.Permissions;
 using System.Windows.Forms;
 using Gui.Forms;
-using gui = System.Windows.Forms.MessageBoxOptions;
-using ms = System.Windows.Forms.MessageBoxDefaultButton;
-using mb = System.Windows.Forms.MessageBoxButtons;
-using mi = System.Windows.Forms.MessageBoxIcon;
 
 #endregion
 

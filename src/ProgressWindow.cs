@@ -137,7 +137,7 @@ namespace TALSADEX
 
                 // An empty state string keeps the previous status text; a null one would throw
                 // here.
-                if (background_invocation.UserState.ToString().CompareTo("") != 0)
+                if (background_invocation.UserState.CompareTo("") != 0)
                 {
                     lblOptional.Text = background_invocation.UserState;
                 }

@@ -512,7 +512,7 @@ namespace TALSADEX
 
                 // Draw the X for the close button
                 float cx = closeButtonBounds.Left + closeButtonWidth / 2f;
-                float cy = (float)titleBarHeight / 2f;
+                float cy = titleBarHeight / 2f;
                 // Draw X
                 PointF center = new PointF(cx, cy);
                 PointF xTopLeft = new PointF(center.X - halfXSize, center.Y - halfXSize);

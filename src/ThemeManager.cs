@@ -100,8 +100,7 @@ namespace TALSADEX
                     // as light.
                     if (value is int)
                     {
-                        int intValue = (int)value;
-                        return intValue == 0; // apps use the dark theme when the light theme is off
+                        return (int)value == 0; // apps use the dark theme when the light theme is off
                     }
 
                     return false;
