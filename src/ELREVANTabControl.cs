@@ -89,7 +89,7 @@ namespace TALSADEX
 		{
 		}
 		
-		//The TabControl paints this own 
+		// Lays the internal background panels over the border the TabControl paints itself.
 		void PatchInternalBackground(DrawItemEventArgs e)
 		{
 			// Colours and images are copied onto the panels only once. patched is set only when

@@ -107,7 +107,7 @@ namespace TALSADEX
         {
             if (e.Error != null)
             {
-                //Something wrong happerns.
+                // Something went wrong.
                 if (e.Error.InnerException != null)
                 {
                     _exceptionCaught = e.Error.InnerException;
